@@ -2,7 +2,6 @@ using JetBrains.Annotations;
 using UnityEngine;
 using Evvavo;
 using Evvavo.Core.Behaviours;
-using Evvavo.PUN;
 using Evvavo.Types.VPointLight_839a013d495745578bd0763291da6f68;
 using Unity.Netcode;
 

@@ -1,11 +1,10 @@
-using Varwin.Core.Behaviours.ConstructorLib.LightBehaviour;
+using Evvavo.Core.Behaviours.ConstructorLib.LightBehaviour;
 using Varwin.Log;
 using Varwin.Public;
 using Varwin;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
-using VarwinNetcode;
 using Unity.Netcode;
 
 namespace Evvavo.Types.VPointLight_839a013d495745578bd0763291da6f68
