@@ -43,8 +43,8 @@ namespace Example
             var client = Load("client");
             server.IntensityBlockly = 3;
             Spawn(server, true);
-            Spawn(client, false);
             server.NetworkVPointLight_0.SendVariablesTo(client.NetworkVPointLight_0);
+            Spawn(client, false);
             Print("client after spawn", client);
 
             server.RangeBlockly = 20;

@@ -36,6 +36,11 @@ namespace Evvavo.Types.VPointLight_839a013d495745578bd0763291da6f68
 				ColorBlockly.OnValueChanged += OnColorBlocklyChanged;
 				ShadowTypeBlockly.OnValueChanged += OnShadowTypeBlocklyChanged;
 				ChangeShadowStrength.OnValueChanged += OnChangeShadowStrengthChanged;
+				_targetBehaviour.RangeBlockly = RangeBlockly.Value;
+				_targetBehaviour.IntensityBlockly = IntensityBlockly.Value;
+				_targetBehaviour.ColorBlockly = ColorBlockly.Value;
+				_targetBehaviour.ShadowTypeBlockly = ShadowTypeBlockly.Value;
+				_targetBehaviour.ChangeShadowStrength = ChangeShadowStrength.Value;
 
             }
         }

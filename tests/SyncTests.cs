@@ -23,8 +23,8 @@ namespace Tests
         {
             _server.IntensityBlockly = 3;
             Host.Spawn(_server, true);
-            Host.Spawn(_client, false);
             _server.NetworkVPointLight_0.SendVariablesTo(_client.NetworkVPointLight_0);
+            Host.Spawn(_client, false);
             Assert.Equal(3f, ClientLight.intensity);
 
             _server.RangeBlockly = 20;
@@ -48,6 +48,7 @@ namespace Tests
         public void DespawnedClientNoLongerAppliesValues()
         {
             Host.Spawn(_server, true);
+            _server.NetworkVPointLight_0.SendVariablesTo(_client.NetworkVPointLight_0);
             Host.Spawn(_client, false);
             _client.NetworkVPointLight_0.OnNetworkDespawn();
             _server.RangeBlockly = 20;
