@@ -1,5 +1,5 @@
 using System;
-using Evvavo.Types.VPointLight_839a013d495745578bd0763291da6f68;
+using Varwin.Types.VPointLight_839a013d495745578bd0763291da6f68;
 using Unity.Netcode;
 using UnityEngine;
 using Varwin;

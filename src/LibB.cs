@@ -1,11 +1,11 @@
 using JetBrains.Annotations;
 using UnityEngine;
-using Evvavo;
-using Evvavo.Core.Behaviours;
-using Evvavo.Types.VPointLight_839a013d495745578bd0763291da6f68;
+using Varwin;
+using Varwin.Core.Behaviours;
+using Varwin.Types.VPointLight_839a013d495745578bd0763291da6f68;
 using Unity.Netcode;
 
-namespace Evvavo.Types.VPointLight_839a013d495745578bd0763291da6f68
+namespace Varwin.Types.VPointLight_839a013d495745578bd0763291da6f68
 {
     public class NetworkVPointLight : NetworkBehaviour
     {
@@ -13,7 +13,7 @@ namespace Evvavo.Types.VPointLight_839a013d495745578bd0763291da6f68
 		public NetworkVariable<float> RangeBlockly = new NetworkVariable<float>();
 		public NetworkVariable<float> IntensityBlockly = new NetworkVariable<float>();
 		public NetworkVariable<Color> ColorBlockly = new NetworkVariable<Color>();
-		public NetworkVariable<Evvavo.Core.Behaviours.ConstructorLib.LightBehaviour.ShadowType> ShadowTypeBlockly = new NetworkVariable<Evvavo.Core.Behaviours.ConstructorLib.LightBehaviour.ShadowType>();
+		public NetworkVariable<Varwin.Core.Behaviours.ConstructorLib.LightBehaviour.ShadowType> ShadowTypeBlockly = new NetworkVariable<Varwin.Core.Behaviours.ConstructorLib.LightBehaviour.ShadowType>();
 		public NetworkVariable<float> ChangeShadowStrength = new NetworkVariable<float>();
 
         private VPointLight _targetBehaviour;
@@ -57,7 +57,7 @@ namespace Evvavo.Types.VPointLight_839a013d495745578bd0763291da6f68
 		{
 			_targetBehaviour.ColorBlockly = newValue;
 		}
-		private void OnShadowTypeBlocklyChanged(Evvavo.Core.Behaviours.ConstructorLib.LightBehaviour.ShadowType oldValue, Evvavo.Core.Behaviours.ConstructorLib.LightBehaviour.ShadowType newValue)
+		private void OnShadowTypeBlocklyChanged(Varwin.Core.Behaviours.ConstructorLib.LightBehaviour.ShadowType oldValue, Varwin.Core.Behaviours.ConstructorLib.LightBehaviour.ShadowType newValue)
 		{
 			_targetBehaviour.ShadowTypeBlockly = newValue;
 		}

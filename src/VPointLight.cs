@@ -1,8 +1,8 @@
-using Evvavo.Core.Behaviours.ConstructorLib.LightBehaviour;
+using Varwin.Core.Behaviours.ConstructorLib.LightBehaviour;
 using UnityEngine;
 using Varwin;
 
-namespace Evvavo.Types.VPointLight_839a013d495745578bd0763291da6f68
+namespace Varwin.Types.VPointLight_839a013d495745578bd0763291da6f68
 {
     public class VPointLight : VarwinObject
     {

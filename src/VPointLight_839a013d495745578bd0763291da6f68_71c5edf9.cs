@@ -1,4 +1,4 @@
-using Evvavo.Core.Behaviours.ConstructorLib.LightBehaviour;
+using Varwin.Core.Behaviours.ConstructorLib.LightBehaviour;
 using Varwin.Log;
 using Varwin.Public;
 using Varwin;
@@ -7,7 +7,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Unity.Netcode;
 
-namespace Evvavo.Types.VPointLight_839a013d495745578bd0763291da6f68
+namespace Varwin.Types.VPointLight_839a013d495745578bd0763291da6f68
 {
     public class VPointLightWrapper : Wrapper
     {

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-namespace Evvavo.Core.Behaviours.ConstructorLib.LightBehaviour
+namespace Varwin.Core.Behaviours.ConstructorLib.LightBehaviour
 {
     public enum ShadowType
     {

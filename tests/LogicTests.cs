@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using Evvavo.Core.Behaviours.ConstructorLib.LightBehaviour;
+using Varwin.Core.Behaviours.ConstructorLib.LightBehaviour;
 using Example;
 using UnityEngine;
 using Varwin;

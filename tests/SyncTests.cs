@@ -1,4 +1,4 @@
-using Evvavo.Types.VPointLight_839a013d495745578bd0763291da6f68;
+using Varwin.Types.VPointLight_839a013d495745578bd0763291da6f68;
 using Example;
 using UnityEngine;
 using Xunit;
